@@ -1,0 +1,57 @@
+using Quantum.FrameWorkCore.CommonModels.Interface;
+using Quantum.FrameWorkCore.WebUI;
+using Quantum.FrameWorkCore.WebUI.AttributeTool;
+using SCM.Contract.ConvertValue.WMS7;
+using System.ComponentModel;
+
+namespace SCM.Contract.WMS7.IService.ConvertValue
+{
+    /// <summary>
+    /// Lists every static field of a type, keyed by its value as text, with its Description or else
+    /// the value run through R().
+    /// </summary>
+    public class ConvertEnumCodeAndDescr : IConvertEnumCodeAndDescr
+    {
+        public Dictionary<string, string> GetConvertDictionary(string param)
+        {
+            Dictionary<string, string> dic = new Dictionary<string, string>();
+            if (!string.IsNullOrEmpty(param))
+            {
+                string param2;
+                if (param.IndexOf(".") > 0)
+                {
+                    param2 = $"{param},SCM.Contract.WMS7";
+                }
+                else
+                {
+                    param2 = $"SCM.WMS7.DTO.Enum.{param},SCM.Contract.WMS7";
+                }
+                // Only the SCM.Contract.WMS7 assembly is searched; when the type is missing, t is
+                // null and the loop below throws.
+                var t = Type.GetType(param2, false, true);
+
+                foreach (var c in t.GetFields())
+                {
+                    // The IsStatic check drops an enum's instance value field and keeps constants
+                    // and static fields.
+                    if (c.IsStatic)
+                    {
+                        var attrs = c.GetCustomAttributes(typeof(DescriptionAttribute), false) as DescriptionAttribute[];
+                        var attr = attrs.FirstOrDefault();
+                        if (attr is not null)
+                        {
+                            // The value's ToString is the key, so for enums this is the member
+                            // name; a null static value throws.
+                            dic.Add(c.GetValue(null).ToString(), attr.Description);
+                        }
+                        else
+                        {
+                            dic.Add(c.GetValue(null).ToString(), c.GetValue(null).ToString().R());
+                        }
+                    }
+                }
+            }
+            return dic;
+        }
+    }
+}
