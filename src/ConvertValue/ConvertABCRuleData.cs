@@ -4,7 +4,6 @@ using SCM.Contract.ConvertValue.WMS7;
 using System.Collections.Generic;
 using SCM.RoleManage.DTO;
 using SCM.WMS7.Service.IService.Proxy;
-using SCM.WMS7.DTO.WMS7.Models;
 using SCM.WMS7.DTO.Query;
 
 namespace SCM.Contract.WMS7.IService.ConvertValue

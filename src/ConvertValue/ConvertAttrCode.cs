@@ -4,14 +4,11 @@ using SCM.Contract.ConvertValue.WMS7;
 using SCM.Contract.Common;
 using SCM.WMS7.DTO.Query;
 using SCM.WMS7.Service.IService.Proxy;
-using SCM.WMS7.DTO.Base;
-using SCM.WMS7.DTO.Common.QueryParams;
 using Quantum.FrameWorkCore.EFEx.DynamicSearch;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using SCM.RoleManage.DTO;
-using SCM.WMS7.DTO.WMS7.Models;
 using Quantum.FrameWorkCore.EFEx.DynamicSearch.Model;
 
 namespace SCM.Contract.WMS7.IService.ConvertValue

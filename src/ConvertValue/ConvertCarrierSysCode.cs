@@ -2,8 +2,6 @@ using Quantum.FrameWorkCore.Cache;
 using Quantum.FrameWorkCore.EFEx.DynamicSearch;
 using Quantum.FrameWorkCore.UserSession;
 using Quantum.FrameWorkCore.WebUI.AttributeTool;
-using Quantum.FrameWorkCore.WebUI.BaseModels.DropDownModel;
-using SCM.CodeSetting.DTO.Query;
 using SCM.Contract.Common;
 using SCM.Contract.ConvertValue.WMS7;
 using SCM.WMS7.DTO.Query;
@@ -12,7 +10,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using SCM.RoleManage.DTO;
-using SCM.WMS7.DTO.WMS7.Models;
 
 namespace SCM.Contract.WMS7.IService.ConvertValue
 {

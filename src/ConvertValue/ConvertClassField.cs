@@ -3,7 +3,6 @@ using Quantum.FrameWorkCore.WebUI;
 using Quantum.FrameWorkCore.WebUI.AttributeTool;
 using SCM.Contract.Common;
 using SCM.Contract.ConvertValue.WMS7;
-using SCM.WMS7.DTO.WMS7.Models;
 using System;
 using System.Collections.Generic;
 using System.Linq;

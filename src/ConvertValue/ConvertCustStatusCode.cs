@@ -8,7 +8,6 @@ using SCM.WMS7.Service.IService.Proxy;
 using System.Collections.Generic;
 using System.Linq;
 using SCM.RoleManage.DTO;
-using SCM.WMS7.DTO.WMS7.Models;
 
 namespace SCM.Contract.WMS7.IService.ConvertValue
 {

@@ -1,4 +1,3 @@
-using Quantum.FrameWorkCore.CommonModels.Interface;
 using Quantum.FrameWorkCore.WebUI;
 using Quantum.FrameWorkCore.WebUI.AttributeTool;
 using SCM.Contract.ConvertValue.WMS7;
@@ -15,15 +14,9 @@ namespace SCM.Contract.WMS7.IService.ConvertValue
     /// </summary>
     public class ConvertDtoCode : IConvertDtoCode
     {
-        /// <summary>
-        /// This field is static and replaced on every call, so concurrent requests share and
-        /// overwrite it.
-        /// </summary>
-        private static Dictionary<string, string> dicItemStatusEnum;
-
         public Dictionary<string, string> GetConvertDictionary(string param)
         {
-            dicItemStatusEnum = new Dictionary<string, string>();
+            var dicItemStatusEnum = new Dictionary<string, string>();
             switch (param)
             {
                 case "SHIPPING_ORDER":

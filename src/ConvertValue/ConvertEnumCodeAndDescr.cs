@@ -1,4 +1,3 @@
-using Quantum.FrameWorkCore.CommonModels.Interface;
 using Quantum.FrameWorkCore.WebUI;
 using Quantum.FrameWorkCore.WebUI.AttributeTool;
 using SCM.Contract.ConvertValue.WMS7;

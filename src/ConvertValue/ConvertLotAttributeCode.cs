@@ -1,4 +1,3 @@
-using Quantum.FrameWorkCore.CommonModels.Interface;
 using Quantum.FrameWorkCore.EFEx.DynamicSearch;
 using Quantum.FrameWorkCore.EFEx.DynamicSearch.Model;
 using Quantum.FrameWorkCore.WebUI.AttributeTool;

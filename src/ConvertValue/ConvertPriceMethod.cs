@@ -1,10 +1,7 @@
-using Quantum.FrameWorkCore.Cache.Implement;
 using Quantum.FrameWorkCore.Cache.Interface;
 using Quantum.FrameWorkCore.CommonModels;
-using Quantum.FrameWorkCore.CommonModels.Interface;
 using Quantum.FrameWorkCore.WebUI.AttributeTool;
 using SCM.Contract.ConvertValue.WMS7;
-using SCM.Contract.WMS7.IService.IService.Proxy;
 using SCM.WMS7.DTO.Query;
 using SCM.WMS7.Service.IService.Proxy;
 

@@ -2,21 +2,12 @@ using Quantum.FrameWorkCore.UserSession;
 using Quantum.FrameWorkCore.WebUI.AttributeTool;
 using Quantum.FrameWorkCore.WebUI.QtBarStandard;
 using SCM.Contract.ConvertValue.WMS7;
-using SCM.Contract.Dependency;
 using SCM.Contract.WMS7.IService;
-using SCM.Contract.WMS7.IService.IBySupplierID;
-using SCM.Contract.WMS7.IService.Proxy;
-using SCM.Contract.WMS7.IService.ServiceImp;
-using SCM.Contract.WMS7.Ver5.IService.BasicInfo;
 using SCM.WMS7.Service.IService.Proxy;
-using X.Dependency;
-using Quantum.FrameWork.ServicesConfig;
 using System.Collections.Generic;
 using System.Linq;
 using SCM.Contract.Common;
 using SCM.WMS7.DTO;
-using SCM.WMS7.DTO.QualityTool;
-using SCM.WMS7.DTO.Reponse;
 
 namespace SCM.Contract.WMS7.IService.ConvertValue
 {

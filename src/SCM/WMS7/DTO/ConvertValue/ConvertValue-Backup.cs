@@ -4,10 +4,8 @@ using SCM.WMS7.Service.IService.Proxy;
 using Quantum.FrameWorkCore.WebUI.AttributeTool;
 using SCM.RoleManage.DTO;
 using SCM.Contract.ConvertValue.WMS7;
-using SCM.WMS7.DTO.Common.CheckInOut;
 using SCM.Contract.Common;
 using SCM.Contract.WMS7.IService.ConvertValue;
-using SCM.WMS7.DTO.Common.Shipping;
 
 namespace SCM.WMS7.DTO.ConvertValue
 {

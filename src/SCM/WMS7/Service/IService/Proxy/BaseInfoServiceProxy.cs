@@ -4,7 +4,6 @@ using Quantum.FrameWorkCore.EFEx.DynamicSearch;
 using SCM.RoleManage.DTO;
 using SCM.WMS7.DTO.Query;
 using Quantum.FrameWorkCore.ExceptionEx;
-using Quantum.FrameWorkCore.WebUI.BaseDTOs.ComboBoxDTO;
 
 namespace SCM.WMS7.Service.IService.Proxy
 {

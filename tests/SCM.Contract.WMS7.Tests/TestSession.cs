@@ -1,0 +1,37 @@
+using Quantum.FrameWorkCore.CommonModels;
+using Quantum.FrameWorkCore.UserSession;
+using Quantum.FrameWorkCore.WebUI;
+
+namespace SCM.Contract.WMS7.Tests
+{
+    /// <summary>
+    /// Does the host's part for a test: the resource texts, once, and a signed-in user with a
+    /// language and a warehouse, for the test's own async flow.
+    /// </summary>
+    public static class TestSession
+    {
+        static TestSession()
+        {
+            C.LoadResources("EN-US", new Dictionary<string, string>
+            {
+                ["SHIPPING_ORDER_ID"] = "Shipping order",
+                ["EXTERNAL_ORDER_ID"] = "External order",
+                ["ORDER_DATE"] = "Order date",
+                ["SKU_ID"] = "SKU",
+                ["UOM_ID"] = "Unit",
+                ["None"] = "No filter",
+                ["RK_HOLD"] = "On hold",
+            });
+            C.LoadResources("ZH-CN", new Dictionary<string, string>
+            {
+                ["RK_HOLD"] = "冻结",
+            });
+        }
+
+        public static void SignIn(string language, string warehouse = null)
+        {
+            UserContext.Login(new DTO_LOGIN_USER_INFO { TTID = "T1" }, language);
+            UserContext.SetWarehouse(warehouse == null ? null : new DTO_WMS_WAREHOUSE_INFO { WH_GID = warehouse });
+        }
+    }
+}
