@@ -8,8 +8,8 @@ using SCM.WMS7.Service.IService.Proxy;
 namespace SCM.Contract.WMS7.IService.ConvertValue
 {
     /// <summary>
-    /// Intended to map code IDs to code names within the group given by param, sorted by group and
-    /// then code, capped at 1000 rows per page.
+    /// Maps code IDs to code names within the group given by param, sorted by group and then code,
+    /// capped at 1000 rows per page.
     /// </summary>
     public class ConvertLotAttributeCode : IConvertLotAttributeCode
     {
@@ -30,9 +30,7 @@ namespace SCM.Contract.WMS7.IService.ConvertValue
             {
                 search.QueryModel.Items.Add(new ConditionItem("GROUP_ID", QueryMethod.Equal, param));
             }
-            // The list starts empty and nothing fills it, so the search built above is never run
-            // and the result is always an empty dictionary.
-            var list = new List<LotAttributeCodeQueryDTO>();
+            var list = BaseInfoServiceProxy.GetInstance().GetWmsLotAttributeCode(search, SCM.Contract.Common.CommonHelper.GetWHConfigQueryDTO());
             if (list != null && list.Count > 0)
             {
                 foreach (LotAttributeCodeQueryDTO item in list)

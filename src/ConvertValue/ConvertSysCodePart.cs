@@ -20,9 +20,7 @@ namespace SCM.Contract.WMS7.IService.ConvertValue
         protected override Dictionary<string, string> GetData(string param, WHConfigQueryDTO wh)
         {
             var paramone = param.Split(',')[0];
-            // SkipWhile drops every leading item equal to the type. For example, "A,A,B" yields
-            // only "B", so a code spelled like its type is lost.
-            var parampartlist = param.Split(',').SkipWhile(c => c == paramone);
+            var parampartlist = param.Split(',').Skip(1);
             var tableName = "sys_code_detail";
             // This shares the cache key and cached list with ConvertSysCode, so a list loaded by
             // either class serves both.

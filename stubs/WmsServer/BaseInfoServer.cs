@@ -1,0 +1,51 @@
+// Stand-in for the remote WMS base-info server: just the IBaseInfoService methods that the
+// converters call, each with the interface's own signature. Whoever starts it registers it with
+// RemoteProxy for IBaseInfoService. It keeps its data per warehouse GID ("-" for no warehouse),
+// read from JSON, and computes each answer from that data and the call's arguments.
+using System.Text.Json;
+using System.Text.Json.Nodes;
+using Quantum.FrameWorkCore.EFEx.DynamicSearch;
+using SCM.RoleManage.DTO;
+using SCM.WMS7.DTO.Query;
+
+namespace WmsServer
+{
+    public class BaseInfoServer
+    {
+        private readonly JsonObject warehouses;
+
+        /// <param name="json">{"warehouses": {"WH_GID": {"SysCodeDetailQueryDTO": [rows], "LotAttributeCodeGroup": {entries}, ...}, "-": {...}}}</param>
+        public BaseInfoServer(string json)
+        {
+            warehouses = JsonNode.Parse(json)["warehouses"].AsObject();
+        }
+
+        /// <summary>The data kept under a subject and the call's arguments, for a warehouse.</summary>
+        private T Kept<T>(WHConfigQueryDTO wh, string subject, params string[] keys)
+        {
+            var node = warehouses[wh?.WH_GID ?? "-"]?[subject];
+            foreach (var key in keys)
+                node = node?[key ?? ""];
+            return node == null ? default : node.Deserialize<T>();
+        }
+
+        /// <summary>The rows of a type kept for a warehouse.</summary>
+        private List<T> Rows<T>(WHConfigQueryDTO wh) => Kept<List<T>>(wh, typeof(T).Name) ?? new List<T>();
+
+        public List<SysCodeDetailQueryDTO> GetWmsSysCodeDetail(SearchParameters searchParameters, WHConfigQueryDTO WhConfigDto = null)
+            => searchParameters.Apply(Rows<SysCodeDetailQueryDTO>(WhConfigDto));
+
+        public List<LotAttributeCodeQueryDTO> GetWmsLotAttributeCode(SearchParameters searchParameters, WHConfigQueryDTO WhConfigDto)
+            => searchParameters.Apply(Rows<LotAttributeCodeQueryDTO>(WhConfigDto));
+
+        public Dictionary<string, string> SearchLotAttributeCodeGroupDic(SearchParameters searchParameters, WHConfigQueryDTO WhConfigDto)
+            => searchParameters.Apply(Kept<Dictionary<string, string>>(WhConfigDto, "LotAttributeCodeGroup") ?? new Dictionary<string, string>())
+                .ToDictionary(e => e.Key, e => e.Value);
+
+        public List<UomQueryDTO> GetAllUom(SearchParameters searchParameters, WHConfigQueryDTO whConfigDto)
+            => searchParameters.Apply(Rows<UomQueryDTO>(whConfigDto));
+
+        public List<ZoneQueryDTO> GetZoneList(SearchParameters queryparameters, WHConfigQueryDTO wh)
+            => queryparameters.Apply(Rows<ZoneQueryDTO>(wh));
+    }
+}
