@@ -6,6 +6,7 @@ using System.Text.Json;
 using System.Text.Json.Nodes;
 using Quantum.FrameWorkCore.EFEx.DynamicSearch;
 using SCM.RoleManage.DTO;
+using SCM.WMS7.DTO.Edit;
 using SCM.WMS7.DTO.Query;
 
 namespace WmsServer
@@ -47,5 +48,43 @@ namespace WmsServer
 
         public List<ZoneQueryDTO> GetZoneList(SearchParameters queryparameters, WHConfigQueryDTO wh)
             => queryparameters.Apply(Rows<ZoneQueryDTO>(wh));
+
+        public List<AllocateStrategyQueryDTO> GetAllocateStrategy(WHConfigQueryDTO whConfigDto) => Rows<AllocateStrategyQueryDTO>(whConfigDto);
+
+        public List<PutawayStrategyQueryDTO> GetAllPutawayStrategy(WHConfigQueryDTO whConfigDto) => Rows<PutawayStrategyQueryDTO>(whConfigDto);
+
+        public List<BillingTableQueryDTO> GetAllBillTable(WHConfigQueryDTO whConfigDto) => Rows<BillingTableQueryDTO>(whConfigDto);
+
+        public List<BillingPriceMethodQueryDTO2> GetAllBillingPriceMethod(WHConfigQueryDTO whConfigDto) => Rows<BillingPriceMethodQueryDTO2>(whConfigDto);
+
+        public List<ServiceTypeQueryDTO> GetAllServiceType(WHConfigQueryDTO whConfigDto) => Rows<ServiceTypeQueryDTO>(whConfigDto);
+
+        public List<LotTemplateQueryDTO> GetAllLotTemplate(WHConfigQueryDTO whConfigDto) => Rows<LotTemplateQueryDTO>(whConfigDto);
+
+        public List<LabelManageEditDTO> GetAllLabelManage(WHConfigQueryDTO whConfigDto) => Rows<LabelManageEditDTO>(whConfigDto);
+
+        public List<InterfaceSettingQueryDTO> GetAllInterfaceSetting(WHConfigQueryDTO whConfigDto) => Rows<InterfaceSettingQueryDTO>(whConfigDto);
+
+        public List<CustomizationStatusQueryDTO> GetAllCustomizationStatus(WHConfigQueryDTO whConfigDto) => Rows<CustomizationStatusQueryDTO>(whConfigDto);
+
+        public List<PrintPointQueryDTO> GetAllPrintPoint(WHConfigQueryDTO whConfigDto) => Rows<PrintPointQueryDTO>(whConfigDto);
+
+        public List<WorkGroupQueryDTO> GetAllWorkGroup(WHConfigQueryDTO whConfigDto) => Rows<WorkGroupQueryDTO>(whConfigDto);
+
+        public Dictionary<string, string> GetConvertControlDeclarationDictionary(WHConfigQueryDTO whConfigDto)
+            => Kept<Dictionary<string, string>>(whConfigDto, "ControlDeclaration") ?? new Dictionary<string, string>();
+
+        public Dictionary<string, string> GetConvertABCRuleDataDictionary(WHConfigQueryDTO whConfigDto)
+            => Kept<Dictionary<string, string>>(whConfigDto, "ABCRuleData") ?? new Dictionary<string, string>();
+
+        public Dictionary<string, string> GetConvertBaseInfoCodeDictionary(string param, WHConfigQueryDTO whConfigDto)
+            => Kept<Dictionary<string, string>>(whConfigDto, "BaseInfoCode", param) ?? new Dictionary<string, string>();
+
+        public Dictionary<string, string> GetConvertUserIdDictionary(string param, WHConfigQueryDTO whConfigDto)
+            => Kept<Dictionary<string, string>>(whConfigDto, "UserId", param) ?? new Dictionary<string, string>();
+
+        /// <summary>The fields of a table, kept under no warehouse.</summary>
+        public List<TableFieldQueryDTO> GetTableFields(string tableName)
+            => Kept<List<TableFieldQueryDTO>>(null, "TableFields", tableName) ?? new List<TableFieldQueryDTO>();
     }
 }
