@@ -2,10 +2,13 @@
 // converters call, each with the interface's own signature. Whoever starts it registers it with
 // RemoteProxy for IBaseInfoService. It keeps its data per warehouse GID ("-" for no warehouse),
 // read from JSON, and computes each answer from that data and the call's arguments.
+using System.Globalization;
 using System.Text.Json;
 using System.Text.Json.Nodes;
 using Quantum.FrameWorkCore.EFEx.DynamicSearch;
+using Quantum.FrameWorkCore.WebUI.QtBarStandard;
 using SCM.RoleManage.DTO;
+using SCM.WMS7.DTO.Common;
 using SCM.WMS7.DTO.Edit;
 using SCM.WMS7.DTO.Query;
 
@@ -86,5 +89,24 @@ namespace WmsServer
         /// <summary>The fields of a table, kept under no warehouse.</summary>
         public List<TableFieldQueryDTO> GetTableFields(string tableName)
             => Kept<List<TableFieldQueryDTO>>(null, "TableFields", tableName) ?? new List<TableFieldQueryDTO>();
+
+        /// <summary>A setting's value; null for a setting that is not kept.</summary>
+        public SysSettingEditDTO GetSysSetting(string syssettingid, WHConfigQueryDTO wh)
+        {
+            var value = Kept<string>(wh, "SysSetting", syssettingid);
+            return value == null ? null : new SysSettingEditDTO { VALUE = value };
+        }
+
+        /// <summary>The text in a language, kept under no warehouse; a text with no translation comes back as given.</summary>
+        public string GetConvertWMSConvertLanguage(string text, string lang) => Kept<string>(null, "Translation", lang, text) ?? text;
+
+        public List<StrongStatusBarParaDTO> GetStatusBarConvert(string statusType, string keyValue, WHConfigQueryDTO whConfigDto)
+            => Kept<List<StrongStatusBarParaDTO>>(whConfigDto, "StatusBar", statusType, keyValue) ?? new List<StrongStatusBarParaDTO>();
+
+        public List<StrongStatusBarPara> GetCustStatusBarConvertDictionary(string statusType, string id, decimal lineId, WHConfigQueryDTO whConfigDto)
+            => Kept<List<StrongStatusBarPara>>(whConfigDto, "CustStatusBar", statusType, id, lineId.ToString(CultureInfo.InvariantCulture)) ?? new List<StrongStatusBarPara>();
+
+        public List<StatusBarPara> GetSingleDateStatusBarConvert(string statusType, string id, WHConfigQueryDTO whConfigDto)
+            => Kept<List<StatusBarPara>>(whConfigDto, "SingleDateStatusBar", statusType, id) ?? new List<StatusBarPara>();
     }
 }
