@@ -53,7 +53,7 @@ namespace SCM.Contract.WMS7.IService.ConvertValue
 
     /// <summary>
     /// Base for lists that depend on the current warehouse; it resolves the warehouse and keeps one
-    /// result per converter type and param for the length of a request.
+    /// result per converter type, warehouse and param for the length of a request.
     /// </summary>
     public abstract class ConvertDataWithPerRequestDataBase : IConvertValue
     {
@@ -79,7 +79,7 @@ namespace SCM.Contract.WMS7.IService.ConvertValue
                 return new Dictionary<string, string>();
             }
             // 按同一个 Browser Request 里面调用同一接口生成能够使用同一个数据
-            var contextKey = $"{GetType().Name}-{param}";
+            var contextKey = $"{GetType().Name}-{wh.WH_GID}-{param}";
             var callContextValue = Quantum.FrameWorkCore.UserSession.PerRequestData.GetCallContextValue(contextKey) as Dictionary<string, string>;
             if (callContextValue != null)
             {

@@ -25,11 +25,16 @@ namespace SCM.Contract.WMS7.IService.ConvertValue
                 {
                     param2 = $"SCM.WMS7.DTO.Enum.{param},SCM.Contract.WMS7";
                 }
-                // Only the SCM.Contract.WMS7 assembly is searched; when the type is missing, t is
-                // null and the loop below throws.
+                // If SCM.Contract.WMS7 does not hold the type, SCM.WMS7.DTO is tried next; a name
+                // that is not found in either gives an empty dictionary.
                 var t = Type.GetType(param2, false, true);
+                if (t == null)
+                {
+                    param2 = $"SCM.WMS7.DTO.Enum.{param},SCM.WMS7.DTO";
+                    t = Type.GetType(param2, false, true);
+                }
 
-                foreach (var c in t.GetFields())
+                foreach (var c in t?.GetFields() ?? [])
                 {
                     // The IsStatic check drops an enum's instance value field and keeps constants
                     // and static fields.

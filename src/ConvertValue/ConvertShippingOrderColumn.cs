@@ -1,8 +1,10 @@
 using Quantum.FrameWorkCore.Reflection;
+using Quantum.FrameWorkCore.UserSession;
 using Quantum.FrameWorkCore.WebUI;
 using Quantum.FrameWorkCore.WebUI.AttributeTool;
 using SCM.Contract.ConvertValue.WMS7;
 using SCM.WMS7.DTO.Query;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
@@ -11,15 +13,17 @@ namespace SCM.Contract.WMS7.IService.ConvertValue
 {
     /// <summary>
     /// Builds a column-name to display-text map for the shipping order query DTO. The map is built
-    /// once per process and shared by all callers.
+    /// once per process for each user language and shared by all callers of that language.
     /// </summary>
     public class ConvertShippingOrderColumn : IConvertShippingOrderColumn
     {
-        private static Dictionary<string, string> dicItemEnum;
+        private static readonly ConcurrentDictionary<string, Dictionary<string, string>> dicItemEnumByLanguage = new ConcurrentDictionary<string, Dictionary<string, string>>();
         public Dictionary<string, string> GetConvertDictionary(string param)
         {
-            // The static map is returned as is once set, so the param argument has no effect.
-            if (dicItemEnum != null)
+            // The language's map is returned as is once set, so the param argument has no effect.
+            // A map is shared only once it is whole.
+            var language = UserContext.GetUserLanguages() ?? string.Empty;
+            if (dicItemEnumByLanguage.TryGetValue(language, out var dicItemEnum))
             {
                 return dicItemEnum;
             }
@@ -38,7 +42,7 @@ namespace SCM.Contract.WMS7.IService.ConvertValue
                     dicItemEnum.Add(item.Name, C.R(item.Name));
                 }
             }
-            return dicItemEnum;
+            return dicItemEnumByLanguage.GetOrAdd(language, dicItemEnum);
         }
     }
 }

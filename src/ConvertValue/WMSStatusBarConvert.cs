@@ -23,9 +23,9 @@ namespace SCM.Contract.WMS7.IService.ConvertValue
                 if (keyValue[0] != null && !string.IsNullOrEmpty(keyValue[0].ToString()))
                     whid = keyValue[0].ToString();
             }
-            // The key depends only on the warehouse id, so a missing id shares one entry,
-            // "WMSStatusBarConvert-" (concatenating null adds nothing).
-            string key = "WMSStatusBarConvert-"+ whid;
+            // The key depends on the status type and the first key value, so a missing value shares
+            // one entry per status type (concatenating null adds nothing).
+            string key = "WMSStatusBarConvert-" + statusType + "-" + whid;
             if (PerRequestData.GetCallContextValue(key) is List<StrongStatusBarPara> result)
                 return result;
             else

@@ -28,12 +28,13 @@ namespace SCM.Contract.WMS7.Tests
         }
 
         [Fact]
-        public void WMSStatusBarConvert_CarriesTheServerStepsOver()
+        public void WMSStatusBarConvert_CarriesTheServerStepsOver_OfEachStatusType()
         {
             TestSession.SignIn("EN-US", "WH_BAR");
             IConvertStrongStatus converter = new WMSStatusBarConvert();
             Assert.Equal(new[] { "1/Created/Alice/12/01/2026 08:00:00/12/01/2026 09:00:00", "2/Received/Bob/12/02/2026 08:00:00/" },
                 converter.GetStrongStatusBarParas("RECEIPT", "R001").Select(s => FormattableString.Invariant($"{s.sort}/{s.status}/{s.by}/{s.showstartdate}/{s.showenddate}")));
+            Assert.Equal("Putaway", converter.GetStrongStatusBarParas("PUTAWAY", "R001").Single().status);
         }
 
         [Fact]

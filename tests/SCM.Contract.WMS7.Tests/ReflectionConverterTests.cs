@@ -46,14 +46,17 @@ namespace SCM.Contract.WMS7.Tests
         {
             Assert.Empty(new ConvertEnumCode().GetConvertDictionary(name));
             Assert.Empty(new ConvertEnumName().GetConvertDictionary(name));
+            Assert.Empty(new ConvertEnumCodeAndDescr().GetConvertDictionary(name));
         }
 
         [Fact]
-        public void ConvertShippingOrderColumn_LeavesOutHiddenAndCollectionColumns()
+        public void ConvertShippingOrderColumn_LeavesOutHiddenAndCollectionColumns_InEachUsersLanguage()
         {
             TestSession.SignIn("EN-US");
             Assert.Equal(new Dictionary<string, string> { ["SHIPPING_ORDER_ID"] = "Shipping order", ["EXTERNAL_ORDER_ID"] = "External order", ["ORDER_DATE"] = "Order date" },
                 new ConvertShippingOrderColumn().GetConvertDictionary(null));
+            TestSession.SignIn("ZH-CN");
+            Assert.Equal("出库单号", new ConvertShippingOrderColumn().GetConvertDictionary(null)["SHIPPING_ORDER_ID"]);
         }
     }
 }

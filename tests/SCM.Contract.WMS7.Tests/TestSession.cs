@@ -30,6 +30,7 @@ namespace SCM.Contract.WMS7.Tests
             C.LoadResources("ZH-CN", new Dictionary<string, string>
             {
                 ["RK_HOLD"] = "冻结",
+                ["SHIPPING_ORDER_ID"] = "出库单号",
             });
         }
 
