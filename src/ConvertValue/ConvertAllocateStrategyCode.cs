@@ -23,13 +23,13 @@ namespace SCM.Contract.WMS7.IService.ConvertValue
             string configType = "allocate_strategy";
             // Key is warehouse GID plus "allocate_strategy", with no tenant part, so it is shared
             // across users of the same warehouse.
-            string awCachKey = wh.WH_GID + configType;
-            List<AllocateStrategyQueryDTO> cacheVal = CacheClient.Get<List<AllocateStrategyQueryDTO>>(awCachKey);
+            string cacheKey = wh.WH_GID + configType;
+            List<AllocateStrategyQueryDTO> cacheVal = CacheClient.Get<List<AllocateStrategyQueryDTO>>(cacheKey);
             if (cacheVal == null || cacheVal.Count == 0)
             {
                 cacheVal = BaseInfoServiceProxy.GetInstance().GetAllocateStrategy(wh);
                 // Entry expires one hour after it is stored.
-                CacheClient.Set(awCachKey, cacheVal, DateTime.Now.AddHours(1));
+                CacheClient.Set(cacheKey, cacheVal, DateTime.Now.AddHours(1));
             }
             if (cacheVal == null || cacheVal.Count == 0)
                 return new Dictionary<string, string>();
@@ -37,9 +37,9 @@ namespace SCM.Contract.WMS7.IService.ConvertValue
 
             // Every returned strategy is mapped, active or not; a duplicate ALLOCATE_STRATEGY_ID
             // makes Add throw.
-            foreach (var aw in cacheVal)
+            foreach (var item in cacheVal)
             {
-                dict.Add(aw.ALLOCATE_STRATEGY_ID, aw.ALLOCATE_STRATEGY_NAME);
+                dict.Add(item.ALLOCATE_STRATEGY_ID, item.ALLOCATE_STRATEGY_NAME);
             }
             return dict;
         }

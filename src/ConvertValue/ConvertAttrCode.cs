@@ -25,8 +25,8 @@ namespace SCM.Contract.WMS7.IService.ConvertValue
             string configType = "LOT_ATTRIBUTE_CODE";
             // Key is warehouse GID plus "lot_attribute_code"; the list holds every active code of
             // all groups.
-            string awCachKey = wh.WH_GID + configType.ToLower();
-            List<LotAttributeCodeQueryDTO> cacheVal = CacheClient.Get<List<LotAttributeCodeQueryDTO>>(awCachKey);
+            string cacheKey = wh.WH_GID + configType.ToLower();
+            List<LotAttributeCodeQueryDTO> cacheVal = CacheClient.Get<List<LotAttributeCodeQueryDTO>>(cacheKey);
             if (cacheVal == null || cacheVal.Count == 0)
             {
 
@@ -36,7 +36,7 @@ namespace SCM.Contract.WMS7.IService.ConvertValue
                 param1.PageInfo.SortField = "SEQ_NO";
                 param1.QueryModel.Items.Add(new ConditionItem() { Field = "IS_ACTIVE", Method = QueryMethod.Equal, Value = "Y" });
                 cacheVal = BaseInfoServiceProxy.GetInstance().GetWmsLotAttributeCode(param1, wh);
-                CacheClient.Set(awCachKey, cacheVal);
+                CacheClient.Set(cacheKey, cacheVal);
             }
             if (cacheVal == null || cacheVal.Count == 0)
                 return new Dictionary<string, string>();

@@ -20,21 +20,21 @@ namespace SCM.Contract.WMS7.IService.ConvertValue
         protected override Dictionary<string, string> GetData(string param,WHConfigQueryDTO wh)
         {
             string configType = "billing_table";
-            string awCachKey = wh.WH_GID + configType;
-            List<BillingTableQueryDTO> cacheVal = CacheClient.Get<List<BillingTableQueryDTO>>(awCachKey);
+            string cacheKey = wh.WH_GID + configType;
+            List<BillingTableQueryDTO> cacheVal = CacheClient.Get<List<BillingTableQueryDTO>>(cacheKey);
             if (cacheVal == null || cacheVal.Count == 0)
             {
                 cacheVal = BaseInfoServiceProxy.GetInstance().GetAllBillTable(wh);
-                CacheClient.Set(awCachKey, cacheVal, DateTime.Now.AddHours(1));
+                CacheClient.Set(cacheKey, cacheVal, DateTime.Now.AddHours(1));
             }
             if (cacheVal == null || cacheVal.Count == 0)
                 return new Dictionary<string, string>();
 
             Dictionary<string, string> dict = new Dictionary<string, string>();
 
-            foreach (var aw in cacheVal)
+            foreach (var item in cacheVal)
             {
-                dict.Add(aw.VALUE_TABLE, aw.TABLE_NAME);
+                dict.Add(item.VALUE_TABLE, item.TABLE_NAME);
             }
             return dict;
         }

@@ -20,14 +20,14 @@ namespace SCM.Contract.WMS7.IService.ConvertValue
         protected override Dictionary<string, string> GetData(string param,WHConfigQueryDTO wh)
         {
             string configType = "control_declaration";
-            string awCachKey = wh.WH_GID + configType;
+            string cacheKey = wh.WH_GID + configType;
             // The service's dictionary is cached as is, for one hour per warehouse.
-            Dictionary<string, string> cacheVal = CacheClient.Get<Dictionary<string, string>>(awCachKey);
+            Dictionary<string, string> cacheVal = CacheClient.Get<Dictionary<string, string>>(cacheKey);
             if (cacheVal == null || cacheVal.Count == 0)
             {
                 #region"查询系统代码资料"
                 cacheVal = BaseInfoServiceProxy.GetInstance().GetConvertControlDeclarationDictionary(wh);
-                CacheClient.Set(awCachKey, cacheVal, DateTime.Now.AddHours(1));
+                CacheClient.Set(cacheKey, cacheVal, DateTime.Now.AddHours(1));
                 #endregion
             }
             if (cacheVal == null || cacheVal.Count == 0)

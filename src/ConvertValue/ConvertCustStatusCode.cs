@@ -20,13 +20,13 @@ namespace SCM.Contract.WMS7.IService.ConvertValue
         protected override Dictionary<string, string> GetData(string param,WHConfigQueryDTO wh)
         {
             string configType = "customization_status";
-            string awCachKey = wh.WH_GID + configType;
-            List<CustomizationStatusQueryDTO> cacheVal = CacheClient.Get<List<CustomizationStatusQueryDTO>>(awCachKey);
+            string cacheKey = wh.WH_GID + configType;
+            List<CustomizationStatusQueryDTO> cacheVal = CacheClient.Get<List<CustomizationStatusQueryDTO>>(cacheKey);
             if (cacheVal == null || cacheVal.Count == 0)
             {
                 #region"查询系统代码资料"
                 cacheVal = BaseInfoServiceProxy.GetInstance().GetAllCustomizationStatus(wh);
-                CacheClient.Set(awCachKey, cacheVal);
+                CacheClient.Set(cacheKey, cacheVal);
                 #endregion
             }
             if (cacheVal == null || cacheVal.Count == 0)
@@ -35,9 +35,9 @@ namespace SCM.Contract.WMS7.IService.ConvertValue
             Dictionary<string, string> dict = new Dictionary<string, string>();
             // Keeps active statuses whose STATUS_TYPE matches param, in SEQ_NO order; a repeated
             // STATUS_ID makes Add throw.
-            foreach (var aw in cacheVal.Where(a => a.STATUS_TYPE == param && a.IS_ACTIVE == "Y").OrderBy(o => o.SEQ_NO).ToList())
+            foreach (var item in cacheVal.Where(a => a.STATUS_TYPE == param && a.IS_ACTIVE == "Y").OrderBy(o => o.SEQ_NO).ToList())
             {
-                dict.Add(aw.STATUS_ID, aw.STATUS_DESC);
+                dict.Add(item.STATUS_ID, item.STATUS_DESC);
             }
             return dict;
         }

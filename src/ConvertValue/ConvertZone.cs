@@ -14,11 +14,11 @@ namespace SCM.Contract.WMS7.IService.ConvertValue
         private static Quantum.FrameWorkCore.Cache.Interface.ICache CacheClient = CacheManager.GetCache(); //缓存
         protected override Dictionary<string, string> GetData(string param, WHConfigQueryDTO wh)
         {
-            var bu = UserContext.GetLoginUser();
+            var loginUser = UserContext.GetLoginUser();
             var tableName = "zone";
             // The key includes the login user's TTID. With no login user it begins with "_WMS_",
             // and that entry is shared.
-            var useCacheKey = $"{bu?.TTID}_WMS_{wh.WH_GID}{tableName}";
+            var useCacheKey = $"{loginUser?.TTID}_WMS_{wh.WH_GID}{tableName}";
             //获取zone缓存
             var cache = CacheClient.Get<List<ZoneQueryDTO>>(useCacheKey);
             if (cache == null || cache.Count == 0)
