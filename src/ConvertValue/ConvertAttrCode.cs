@@ -30,12 +30,12 @@ namespace SCM.Contract.WMS7.IService.ConvertValue
             if (cacheVal == null || cacheVal.Count == 0)
             {
 
-                SearchParameters param1 = new SearchParameters();
+                SearchParameters searchParameters = new SearchParameters();
                 // Only the first 50000 active codes, sorted by SEQ_NO, are loaded and cached.
-                param1.PageInfo.PageSize = 50000;
-                param1.PageInfo.SortField = "SEQ_NO";
-                param1.QueryModel.Items.Add(new ConditionItem() { Field = "IS_ACTIVE", Method = QueryMethod.Equal, Value = "Y" });
-                cacheVal = BaseInfoServiceProxy.GetInstance().GetWmsLotAttributeCode(param1, wh);
+                searchParameters.PageInfo.PageSize = 50000;
+                searchParameters.PageInfo.SortField = "SEQ_NO";
+                searchParameters.QueryModel.Items.Add(new ConditionItem() { Field = "IS_ACTIVE", Method = QueryMethod.Equal, Value = "Y" });
+                cacheVal = BaseInfoServiceProxy.GetInstance().GetWmsLotAttributeCode(searchParameters, wh);
                 CacheClient.Set(cacheKey, cacheVal);
             }
             if (cacheVal == null || cacheVal.Count == 0)

@@ -29,12 +29,12 @@ namespace SCM.Contract.WMS7.IService.ConvertValue
                 if (detailDTOs == null || detailDTOs.Count <= 0)
                 {
                     #region"查询系统代码资料"
-                    SearchParameters param1 = new SearchParameters();
+                    SearchParameters searchParameters = new SearchParameters();
                     // Only the first 50000 codes by SEQ_NO are cached; later codes never appear
                     // for any type.
-                    param1.PageInfo.PageSize = 50000;
-                    param1.PageInfo.SortField = "SEQ_NO";
-                    detailDTOs = BaseInfoServiceProxy.GetInstance().GetWmsSysCodeDetail(param1, wh);
+                    searchParameters.PageInfo.PageSize = 50000;
+                    searchParameters.PageInfo.SortField = "SEQ_NO";
+                    detailDTOs = BaseInfoServiceProxy.GetInstance().GetWmsSysCodeDetail(searchParameters, wh);
 
                     CacheClient.Set(key, detailDTOs);
                     #endregion

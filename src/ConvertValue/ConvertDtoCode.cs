@@ -16,7 +16,7 @@ namespace SCM.Contract.WMS7.IService.ConvertValue
     {
         public Dictionary<string, string> GetConvertDictionary(string param)
         {
-            var dicItemStatusEnum = new Dictionary<string, string>();
+            var dic = new Dictionary<string, string>();
             switch (param)
             {
                 case "SHIPPING_ORDER":
@@ -27,7 +27,7 @@ namespace SCM.Contract.WMS7.IService.ConvertValue
                         if (item.Name.R() != null && item.Name.R() != item.Name)
                         {
                             // Add throws if two properties share a name.
-                            dicItemStatusEnum.Add(item.Name, item.Name.R());
+                            dic.Add(item.Name, item.Name.R());
                         }
                     }
                     break;
@@ -36,26 +36,26 @@ namespace SCM.Contract.WMS7.IService.ConvertValue
                     {
                         if (item.Name.R() != null && item.Name.R() != item.Name)
                         {
-                            dicItemStatusEnum.Add(item.Name, item.Name.R());
+                            dic.Add(item.Name, item.Name.R());
                         }
                     }
                     break;
                 case "LotAttributeEditDTO":
                     // LPN_ID is added before the loop, so a LotAttributeEditDTO property named
                     // LPN_ID would make Add throw.
-                    dicItemStatusEnum.Add("LPN_ID", "LPN_ID");
+                    dic.Add("LPN_ID", "LPN_ID");
                     foreach (PropertyInfo item in typeof(LotAttributeEditDTO).GetProperties().ToList())
                     {
                         // Unlike the other cases, properties are kept even when R() returns the
                         // name unchanged.
                         if (item.Name.R() != null)
                         {
-                            dicItemStatusEnum.Add(item.Name, item.Name.R());
+                            dic.Add(item.Name, item.Name.R());
                         }
                     }
                     break;
             }
-            return dicItemStatusEnum;
+            return dic;
         }
     }
 }

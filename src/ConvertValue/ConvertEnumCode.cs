@@ -16,25 +16,25 @@ namespace SCM.Contract.WMS7.IService.ConvertValue
             Dictionary<string, string> dic = new Dictionary<string, string>();
             if (!string.IsNullOrEmpty(param))
             {
-                string param2;
+                string typeName;
                 // A dot after the first character means param is already a full type name;
                 // otherwise it is prefixed with the SCM.WMS7.DTO.Enum namespace.
                 if (param.IndexOf(".") > 0)
                 {
-                    param2 = $"{param},SCM.Contract.WMS7";
+                    typeName = $"{param},SCM.Contract.WMS7";
                 }
                 else
                 {
-                    param2 = $"SCM.WMS7.DTO.Enum.{param},SCM.Contract.WMS7";
+                    typeName = $"SCM.WMS7.DTO.Enum.{param},SCM.Contract.WMS7";
                 }
 
                 // The lookup ignores case and does not throw; if SCM.Contract.WMS7 does not hold
                 // the type, SCM.WMS7.DTO is tried next.
-                Type t = Type.GetType(param2, false, true);
+                Type t = Type.GetType(typeName, false, true);
                 if (t == null)
                 {
-                    param2 = $"SCM.WMS7.DTO.Enum.{param},SCM.WMS7.DTO";
-                    t = Type.GetType(param2, false, true);
+                    typeName = $"SCM.WMS7.DTO.Enum.{param},SCM.WMS7.DTO";
+                    t = Type.GetType(typeName, false, true);
                 }
                 // A name that is not found or is not an enum gives an empty dictionary.
                 if (t != null && t.IsEnum)

@@ -16,22 +16,22 @@ namespace SCM.Contract.WMS7.IService.ConvertValue
             Dictionary<string, string> dic = new Dictionary<string, string>();
             if (!string.IsNullOrEmpty(param))
             {
-                string param2;
+                string typeName;
                 if (param.IndexOf(".") > 0)
                 {
-                    param2 = $"{param},SCM.Contract.WMS7";
+                    typeName = $"{param},SCM.Contract.WMS7";
                 }
                 else
                 {
-                    param2 = $"SCM.WMS7.DTO.Enum.{param},SCM.Contract.WMS7";
+                    typeName = $"SCM.WMS7.DTO.Enum.{param},SCM.Contract.WMS7";
                 }
                 // If SCM.Contract.WMS7 does not hold the type, SCM.WMS7.DTO is tried next; a name
                 // that is not found in either gives an empty dictionary.
-                var t = Type.GetType(param2, false, true);
+                var t = Type.GetType(typeName, false, true);
                 if (t == null)
                 {
-                    param2 = $"SCM.WMS7.DTO.Enum.{param},SCM.WMS7.DTO";
-                    t = Type.GetType(param2, false, true);
+                    typeName = $"SCM.WMS7.DTO.Enum.{param},SCM.WMS7.DTO";
+                    t = Type.GetType(typeName, false, true);
                 }
 
                 foreach (var c in t?.GetFields() ?? [])

@@ -17,17 +17,17 @@ namespace SCM.Contract.WMS7.IService.ConvertValue
     /// </summary>
     public class ConvertShippingOrderColumn : IConvertShippingOrderColumn
     {
-        private static readonly ConcurrentDictionary<string, Dictionary<string, string>> dicItemEnumByLanguage = new ConcurrentDictionary<string, Dictionary<string, string>>();
+        private static readonly ConcurrentDictionary<string, Dictionary<string, string>> dicColumnByLanguage = new ConcurrentDictionary<string, Dictionary<string, string>>();
         public Dictionary<string, string> GetConvertDictionary(string param)
         {
             // The language's map is returned as is once set, so the param argument has no effect.
             // A map is shared only once it is whole.
             var language = UserContext.GetUserLanguages() ?? string.Empty;
-            if (dicItemEnumByLanguage.TryGetValue(language, out var dicItemEnum))
+            if (dicColumnByLanguage.TryGetValue(language, out var dicColumn))
             {
-                return dicItemEnum;
+                return dicColumn;
             }
-            dicItemEnum = new Dictionary<string, string>();
+            dicColumn = new Dictionary<string, string>();
             // Keeps non-generic properties and Nullable<T> ones, so collections are left out, and
             // drops those whose DTOQueryAttribute marks them hidden.
             List<PropertyInfo> queryDTOColumns = ReflectionTool.GetPropertyInfosFromCache(typeof(ShippingOrderQueryDTO)).Where(propertyInfo => (!propertyInfo.PropertyType.IsGenericType
@@ -39,10 +39,10 @@ namespace SCM.Contract.WMS7.IService.ConvertValue
             {
                 foreach (var item in queryDTOColumns)
                 {
-                    dicItemEnum.Add(item.Name, C.R(item.Name));
+                    dicColumn.Add(item.Name, C.R(item.Name));
                 }
             }
-            return dicItemEnumByLanguage.GetOrAdd(language, dicItemEnum);
+            return dicColumnByLanguage.GetOrAdd(language, dicColumn);
         }
     }
 }

@@ -19,8 +19,8 @@ namespace SCM.Contract.WMS7.IService.ConvertValue
         private static Quantum.FrameWorkCore.Cache.Interface.ICache CacheClient = CacheManager.GetCache();
         protected override Dictionary<string, string> GetData(string param, WHConfigQueryDTO wh)
         {
-            var paramone = param.Split(',')[0];
-            var parampartlist = param.Split(',').Skip(1);
+            var sysCodeType = param.Split(',')[0];
+            var sysCodes = param.Split(',').Skip(1);
             var tableName = "sys_code_detail";
             // This shares the cache key and cached list with ConvertSysCode, so a list loaded by
             // either class serves both.
@@ -40,7 +40,7 @@ namespace SCM.Contract.WMS7.IService.ConvertValue
             }
             var userLanguages = Quantum.FrameWorkCore.UserSession.UserContext.GetUserLanguages();
             var dic = new Dictionary<string, string>();
-            foreach (var item in cache.Where(a => a.SYS_CODE_TYPE == paramone && a.IS_ACTIVE == "Y" && parampartlist.Contains(a.SYS_CODE)).OrderBy(o => o.SEQ_NO).ToList())
+            foreach (var item in cache.Where(a => a.SYS_CODE_TYPE == sysCodeType && a.IS_ACTIVE == "Y" && sysCodes.Contains(a.SYS_CODE)).OrderBy(o => o.SEQ_NO).ToList())
             {
                 var dataValue = string.Empty;
                 if ("EN-US".Equals(userLanguages, StringComparison.OrdinalIgnoreCase))
