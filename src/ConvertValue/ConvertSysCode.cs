@@ -82,7 +82,7 @@ namespace SCM.Contract.WMS7.IService.ConvertValue
                     // In that case the description is kept.
                     if (item.RESOURCE_KEY != resourceKeyValue)
                     {
-                        dataValue = C.R(item.RESOURCE_KEY);
+                        dataValue = resourceKeyValue;
                     }
 
                 }

@@ -18,10 +18,8 @@ namespace SCM.Contract.WMS7.IService.ConvertValue
         private static Quantum.FrameWorkCore.Cache.Interface.ICache CacheClient = CacheManager.GetCache(); //缓存
         protected override Dictionary<string, string> GetData(string param, WHConfigQueryDTO wh)
         {
-            // These split values are never used. The filter compares the whole param with
-            // SYS_CODE_TYPE, so the param must be just the type.
-            var paramone = param.Split(',')[0];
-            var parampartlist = param.Split(',').SkipWhile(c => c == paramone);
+            // The filter compares the whole param with SYS_CODE_TYPE, so the param must be just
+            // the type.
             var tableName = "sys_code_detail";
             var useCacheKey = wh.WH_GID + tableName;
             var cache = CacheClient.Get<List<SysCodeDetailQueryDTO>>(useCacheKey);

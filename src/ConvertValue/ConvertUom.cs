@@ -39,8 +39,6 @@ namespace SCM.Contract.WMS7.IService.ConvertValue
             {
                 return new Dictionary<string, string>();
             }
-            var userLanguages = Quantum.FrameWorkCore.UserSession.UserContext.GetUserLanguages();
-
             // Duplicate UOM_IDs are collapsed, keeping the first name in UOM_ID order, so
             // ToDictionary cannot throw here.
             return cache.GroupBy(n => n.UOM_ID).ToDictionary(n => n.Key, n => n.First().UOM_NAME);

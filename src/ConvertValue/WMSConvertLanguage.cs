@@ -54,8 +54,7 @@ namespace SCM.Contract.WMS7.IService.ConvertValue
                 if (UserContext.IsLogin())
                 {
                     var userLanguages = UserContext.GetUserLanguages();
-                    var convertResult = BaseInfoServiceProxy.GetInstance().GetConvertWMSConvertLanguage(param, userLanguages);
-                    return convertResult;
+                    return BaseInfoServiceProxy.GetInstance().GetConvertWMSConvertLanguage(param, userLanguages);
                 }
             }
             catch (Exception ex)
